@@ -4,7 +4,7 @@ using System.Security;
 
 namespace PelteLin.Utils
 {
-    class SecureStringUtils
+    public class SecureStringUtils
     {
         /// <summary>
         /// Returns the plain characters of a SecureString; the caller owns the array and must clear
